@@ -1,0 +1,7 @@
+namespace Loader.Classes
+{
+    /// <summary>
+    /// Parameterless callback with no arguments and no return value.
+    /// </summary>
+    public delegate void DelayedEventHandler();
+}
