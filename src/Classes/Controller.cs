@@ -259,7 +259,8 @@ namespace Loader.Classes {
                     UseCustomOsk = false;
                 } else {
                     // Only the attributes that are present change their setting. Without a path
-                    // attribute, UseCustomOsk and CustomOskPath keep their earlier values.
+                    // attribute there is no custom keyboard, and CustomOskPath keeps its value.
+                    UseCustomOsk = false;
                     for (int i = 0; i < xnode.Attributes.Count; i++) {
                         var name = xnode.Attributes[i].Name;
                         var value = xnode.Attributes[i].InnerText;

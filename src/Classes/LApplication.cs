@@ -40,7 +40,7 @@ namespace Loader.Classes
 
         /// <summary>
         /// Reads child elements by case-insensitive name; unknown ones are ignored and missing ones
-        /// keep their current values. Arguments is never read here.
+        /// keep their current values.
         /// </summary>
         public void Load(XmlElement source)
         {
@@ -57,6 +57,9 @@ namespace Loader.Classes
                     case "path":
                         Path = element.InnerText;
                         break;
+                    case "arguments":
+                        Arguments = element.InnerText;
+                        break;
                     case "visible":
                         // Convert.ToBoolean accepts only "True" or "False" in any case; other text
                         // throws FormatException.
@@ -67,8 +70,7 @@ namespace Loader.Classes
         }
 
         /// <summary>
-        /// Writes description, path and visible. Arguments is not written, so it does not survive a
-        /// save and load.
+        /// Writes description, path, arguments and visible.
         /// </summary>
         public XmlElement Save(XmlDocument xd)
         {
@@ -80,6 +82,10 @@ namespace Loader.Classes
 
             xmlElement = xd.CreateElement("path");
             xmlElement.InnerText = Path;
+            element.AppendChild(xmlElement);
+
+            xmlElement = xd.CreateElement("arguments");
+            xmlElement.InnerText = Arguments;
             element.AppendChild(xmlElement);
 
             xmlElement = xd.CreateElement("visible");

@@ -273,15 +273,14 @@ namespace Loader.Forms
             doc.Load(fileName);
 
             XmlNodeList machineList = doc.SelectNodes("//machine");
-            if (machineList == null)
+            if (machineList == null || machineList.Count == 0)
             {
                 MessageBox.Show(Controller.GetResourceString("msgMachinesXMLEmpty"), Controller.GetResourceString("msgInformation"), MessageBoxButtons.OK,
                                 MessageBoxIcon.Warning);
                 return;
             }
 
-            // Replaces the whole list, even when the file has no machine elements; an empty file
-            // leaves no machines.
+            // Replaces the whole list; a file without machine elements was refused above.
             machines.Clear();
 
             foreach (XmlNode node in machineList)
