@@ -92,13 +92,21 @@ namespace Loader.Forms
         /// </summary>
         private void panel1_Paint(object sender, PaintEventArgs e)
         {
-            var lg = IsSelvodex
-                ? new System.Drawing.Drawing2D.LinearGradientBrush(new RectangleF(0, 0, panel1.Width, panel1.Height),
+            PaintGradient(panel1, IsSelvodex, e);
+        }
+
+        /// <summary>
+        /// The dialogs' panel gradient, shared with frmMessageBox.
+        /// </summary>
+        internal static void PaintGradient(Panel panel, bool selvodex, PaintEventArgs e)
+        {
+            var lg = selvodex
+                ? new System.Drawing.Drawing2D.LinearGradientBrush(new RectangleF(0, 0, panel.Width, panel.Height),
                     Color.Red, Color.Maroon, System.Drawing.Drawing2D.LinearGradientMode.Vertical)
-                : new System.Drawing.Drawing2D.LinearGradientBrush(new RectangleF(0, 0, panel1.Width, panel1.Height),
+                : new System.Drawing.Drawing2D.LinearGradientBrush(new RectangleF(0, 0, panel.Width, panel.Height),
                     Color.DodgerBlue, Color.MidnightBlue, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
 
-            e.Graphics.FillRectangle(lg, new RectangleF(0, 0, panel1.Width, panel1.Height));
+            e.Graphics.FillRectangle(lg, new RectangleF(0, 0, panel.Width, panel.Height));
         }
 
         private void pctUK_Click(object sender, EventArgs e)

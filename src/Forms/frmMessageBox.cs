@@ -35,13 +35,7 @@ namespace Loader.Forms
 
         private void panel1_Paint(object sender, PaintEventArgs e)
         {
-            var lg = IsSelvodex
-                ? new System.Drawing.Drawing2D.LinearGradientBrush(new RectangleF(0, 0, panel1.Width, panel1.Height),
-                    Color.Red, Color.Maroon, System.Drawing.Drawing2D.LinearGradientMode.Vertical)
-                : new System.Drawing.Drawing2D.LinearGradientBrush(new RectangleF(0, 0, panel1.Width, panel1.Height),
-                    Color.DodgerBlue, Color.MidnightBlue, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
-
-            e.Graphics.FillRectangle(lg, new RectangleF(0, 0, panel1.Width, panel1.Height));
+            frmLanguages.PaintGradient(panel1, IsSelvodex, e);
         }
 
         protected override void Dispose(bool disposing)
