@@ -51,5 +51,21 @@ namespace Loader.Tests
             Assert.IsTrue(reloaded.UseCustomOsk);
             Assert.AreEqual("/opt/keyboard/osk.exe", reloaded.CustomOskPath);
         }
+
+        [Test]
+        public void UpdateManagerEntryIsAddedLastToTheSavedApplications()
+        {
+            Helpers.WriteLoaderXml("<applications><application><description>Notes</description><path>/bin/true</path><visible>True</visible></application></applications>");
+            var controller = Helpers.NewController();
+
+            controller.AddUpdateManagerApplication();
+            controller.LoadApplications();
+
+            Assert.AreEqual(2, controller.Applications.Count);
+            var entry = controller.Applications[1];
+            Assert.AreEqual("Update Manager", entry.Description);
+            Assert.AreEqual(Controller.PATH_UPDATE_MANAGER, entry.Path);
+            Assert.IsTrue(entry.Visible);
+        }
     }
 }

@@ -24,6 +24,29 @@ namespace Loader.Tests
         }
 
         [Test]
+        public void SaveWritesTheAddedMachineAndTheChangedColour()
+        {
+            var controller = SavedController();
+            Helpers.Answer(setup =>
+            {
+                Helpers.Find<TextBox>(setup, "txtMachineName").Text = "Harvester";
+                Helpers.Find<TextBox>(setup, "txtMachinePath").Text = "/machines/harvester";
+                Helpers.Click(setup, "btnAddMachine");
+                Helpers.Find<NumericUpDown>(setup, "numTextR").Value = 12;
+                Helpers.Click(setup, "btnSave");
+            });
+
+            var result = new frmSetup(controller).ShowDialog();
+
+            var saved = Helpers.NewController();
+            saved.LoadMachines();
+            Assert.AreEqual(DialogResult.OK, result);
+            Assert.AreEqual("Harvester", saved.Machines[2].Name);
+            Assert.AreEqual("/machines/harvester", saved.Machines[2].Path);
+            Assert.AreEqual(12, saved.TextColor.R);
+        }
+
+        [Test]
         public void ImportingAnEmptyMachinesXmlWarnsAndKeepsTheList()
         {
             var controller = SavedController();

@@ -1,9 +1,9 @@
 using System.Reflection;
 using System.Runtime.InteropServices;
 
-[assembly: AssemblyTitle("ObroRix Loader")]
+[assembly: AssemblyTitle("Loader")]
 [assembly: AssemblyDescription("Launcher for in-cab farm terminals")]
-[assembly: AssemblyProduct("ObroRix Loader")]
+[assembly: AssemblyProduct("Loader")]
 [assembly: ComVisible(false)]
 [assembly: AssemblyVersion("2.11.0.0")]
 [assembly: AssemblyFileVersion("2.11.0.0")]
