@@ -120,6 +120,35 @@ namespace Loader.Tests
             StringAssert.Contains("Close application", Helpers.Log());
         }
 
+        [Test]
+        public void ServiceExitWithTheHourlyCodeStartsTheShellAndTheKeyboard()
+        {
+            // Under MONO_IOMAP=all the code's c:\windows paths reach /windows. `make run` links them
+            // to the stand-ins, so each link is removed before a script is written in its place.
+            Directory.CreateDirectory("/windows/system32");
+            foreach (var program in new[] {"/windows/explorer.exe", "/windows/system32/osk.exe"})
+            {
+                File.Delete(program);
+                File.WriteAllText(program, "#!/bin/sh\n");
+                Process("chmod", "+x " + program);
+            }
+            File.Delete(Helpers.StartupFile("loader.xml"));
+            var main = Helpers.ShowMainPanel(Helpers.NewController());
+            Helpers.Answer(f =>
+            {
+                Helpers.Find<TextBox>(f, "txtCode").Text = Controller.GenerateCode();
+                Helpers.Click(f, "btnOK");
+            });
+
+            Helpers.ClickControl(Helpers.Find<Label>(main, "lblHiddenTarget"));
+            main.Hide();
+
+            var log = Helpers.Log();
+            StringAssert.Contains(@"Start process c:\windows\explorer.exe", log);
+            StringAssert.Contains(@"Start process c:\windows\system32\osk.exe", log);
+            StringAssert.DoesNotContain("Error:", log);
+        }
+
         private static void Process(string program, string arguments)
         {
             System.Diagnostics.Process.Start(program, arguments).WaitForExit();

@@ -343,12 +343,10 @@ namespace Loader.Forms {
         }
 
         private void KillProcess(string appName) {
-            Process[] processlist = Process.GetProcesses();
+            Process[] processlist = Process.GetProcessesByName(appName);
             foreach( Process process in processlist ) {
-                if( process.ProcessName.ToLower() == appName.ToLower() ) {
-                    appController.WriteLogMessage(String.Format("Kill process {0}", appName));
-                    process.Kill();
-                }
+                appController.WriteLogMessage(String.Format("Kill process {0}", appName));
+                process.Kill();
             }
         }
 
