@@ -16,6 +16,9 @@ test: build
 	cd tests/bin && xvfb-run -a -s "-screen 0 1280x1024x24" env $(RUNENV) mono Loader.Tests.exe
 
 run: build
+	mkdir -p /windows/system32
+	ln -sf $(STUBS)/explorer.exe /windows/explorer.exe
+	ln -sf $(STUBS)/osk.exe /windows/system32/osk.exe
 	cd src/bin && { $(STUBS)/gps-receiver.sh & gps=$$!; env $(RUNENV) mono Loader.exe; kill $$gps; }
 
 .PHONY: build test run
