@@ -183,8 +183,8 @@ namespace Loader.Classes {
         }
 
         public DialogResult ShowMessageBox(string message, bool showCancelButton) {
-            var messageBox = new frmMessageBox(GetResourceString(message), showCancelButton, UseSelvodexLayout);
-            return messageBox.ShowDialog();
+            using (var messageBox = new frmMessageBox(GetResourceString(message), showCancelButton, UseSelvodexLayout))
+                return messageBox.ShowDialog();
         }
 
         public void ShowTaskBar() {
@@ -336,10 +336,9 @@ namespace Loader.Classes {
             // Setting XmlResolver to null stops the reader from fetching external DTDs or entities
             // named in the settings file. Whitespace nodes are dropped, so ChildNodes of machines
             // and applications hold only the element entries.
-            var sr = new XmlTextReader(XmlFileName) {WhitespaceHandling = WhitespaceHandling.None, XmlResolver = null};
             var xdoc = new XmlDocument();
-            xdoc.Load(sr);
-            sr.Close();
+            using (var sr = new XmlTextReader(XmlFileName) {WhitespaceHandling = WhitespaceHandling.None, XmlResolver = null})
+                xdoc.Load(sr);
             return xdoc;
         }
 
@@ -555,8 +554,9 @@ namespace Loader.Classes {
         }
 
         /// <summary>
-        /// Opens at 38400 because the setup path left the receiver at that speed. The PolaRx2
-        /// commands then switch it back to 115200.
+        /// A PolaRx2 opens at 38400 because the setup path left it at that speed, and its commands
+        /// then switch it back to 115200. The setup never changes an AsteRx2's speed, so it opens
+        /// at 115200.
         /// </summary>
         public void RestoreGpsForObroRix() {
             if (gpsSetForIsaGps == true) {
@@ -574,7 +574,7 @@ namespace Loader.Classes {
                 }
                 var serialConn = new SerialPort {
                     PortName = portName,
-                    BaudRate = 38400,
+                    BaudRate = gpsReceiver == ReceiverType.AsteRx2 ? 115200 : 38400,
                     Parity = Parity.None,
                     DataBits = 8,
                     StopBits = StopBits.One,
