@@ -42,9 +42,8 @@ namespace Loader.Components
                 string text = !string.IsNullOrEmpty(resourceName)
                     ? Controller.GetResourceString(resourceName)
                     : Controller.GetResourceString(Name);
-                // Falls back to the assigned text when the lookup is empty or just echoes the
-                // Name.
-                if (string.IsNullOrEmpty(text) || text == Name) text = base.Text;
+                // Falls back to the assigned text when the lookup is empty or just echoes its key.
+                if (string.IsNullOrEmpty(text) || text == Name || text == resourceName) text = base.Text;
                 return text;
             }
             set { base.Text = value; }

@@ -100,13 +100,12 @@ namespace Loader.Forms
         /// </summary>
         internal static void PaintGradient(Panel panel, bool selvodex, PaintEventArgs e)
         {
-            var lg = selvodex
+            using (var lg = selvodex
                 ? new System.Drawing.Drawing2D.LinearGradientBrush(new RectangleF(0, 0, panel.Width, panel.Height),
                     Color.Red, Color.Maroon, System.Drawing.Drawing2D.LinearGradientMode.Vertical)
                 : new System.Drawing.Drawing2D.LinearGradientBrush(new RectangleF(0, 0, panel.Width, panel.Height),
-                    Color.DodgerBlue, Color.MidnightBlue, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
-
-            e.Graphics.FillRectangle(lg, new RectangleF(0, 0, panel.Width, panel.Height));
+                    Color.DodgerBlue, Color.MidnightBlue, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+                e.Graphics.FillRectangle(lg, new RectangleF(0, 0, panel.Width, panel.Height));
         }
 
         private void pctUK_Click(object sender, EventArgs e)

@@ -210,7 +210,9 @@ namespace Loader.Forms {
             lblWaitMessage.ForeColor = appController.TextColor;
             lblHiddenTarget.ForeColor = appController.TextColor;
             lblFullMachineName.ForeColor = appController.TextColor;
+            Image oldBackground = pnlMain.BackgroundImage;
             pnlMain.BackgroundImage = appController.UseBackgroundImage ? backGround : null;
+            if( oldBackground != null ) oldBackground.Dispose();
         }
         #endregion Init
 
