@@ -64,22 +64,22 @@ namespace Loader.Forms
         {
             BackColor = Color.Gainsboro;
 
-            pctDA.Image = (Image) Controller.GetResourceBitmap("flag_DA.png");
-            pctDE.Image = (Image) Controller.GetResourceBitmap("flag_DE.png");
-            pctFR.Image = (Image) Controller.GetResourceBitmap("flag_FR.png");
+            pctDA.Image = Controller.GetResourceBitmap("flag_DA.png");
+            pctDE.Image = Controller.GetResourceBitmap("flag_DE.png");
+            pctFR.Image = Controller.GetResourceBitmap("flag_FR.png");
             // The Japanese tile uses the "JP" file name while its language code is "JA".
-            pctJA.Image = (Image) Controller.GetResourceBitmap("flag_JP.png");
-            pctLT.Image = (Image) Controller.GetResourceBitmap("flag_LT.png");
-            pctNL.Image = (Image) Controller.GetResourceBitmap("flag_NL.png");
-            pctPL.Image = (Image) Controller.GetResourceBitmap("flag_PL.png");
-            pctRO.Image = (Image) Controller.GetResourceBitmap("flag_RO.png");
-            pctRU.Image = (Image) Controller.GetResourceBitmap("flag_RU.png");
-            pctSK.Image = (Image) Controller.GetResourceBitmap("flag_SK.png");
-            pctUK.Image = (Image) Controller.GetResourceBitmap("flag_UK.png");
-            pctHU.Image = (Image) Controller.GetResourceBitmap("flag_HU.png");
-            pctTR.Image = (Image) Controller.GetResourceBitmap("flag_TR.png");
-            pctRS.Image = (Image) Controller.GetResourceBitmap("flag_RS.png");
-            pctBG.Image = (Image)Controller.GetResourceBitmap("flag_BG.png");
+            pctJA.Image = Controller.GetResourceBitmap("flag_JP.png");
+            pctLT.Image = Controller.GetResourceBitmap("flag_LT.png");
+            pctNL.Image = Controller.GetResourceBitmap("flag_NL.png");
+            pctPL.Image = Controller.GetResourceBitmap("flag_PL.png");
+            pctRO.Image = Controller.GetResourceBitmap("flag_RO.png");
+            pctRU.Image = Controller.GetResourceBitmap("flag_RU.png");
+            pctSK.Image = Controller.GetResourceBitmap("flag_SK.png");
+            pctUK.Image = Controller.GetResourceBitmap("flag_UK.png");
+            pctHU.Image = Controller.GetResourceBitmap("flag_HU.png");
+            pctTR.Image = Controller.GetResourceBitmap("flag_TR.png");
+            pctRS.Image = Controller.GetResourceBitmap("flag_RS.png");
+            pctBG.Image = Controller.GetResourceBitmap("flag_BG.png");
 
             // Re-applies the preset code so the highlight and label match it; without this the
             // designer default leaves the UK tile white whatever was preset.
