@@ -452,7 +452,7 @@ namespace Loader.Forms {
         }
 
         private void AddUpdateManagerButton() {
-            if( File.Exists(@"C:\Program Files\ObroRix Update Manager\Update Manager.exe") ) {
+            if( File.Exists(Controller.PATH_UPDATE_MANAGER) ) {
                 appController.AddUpdateManagerApplication();
                 LoadApplicationButtons();
             }
@@ -612,7 +612,7 @@ namespace Loader.Forms {
                 return;
             if( formDeactivated )
                 return;
-            if( File.Exists(@"C:\Program Files\ObroRix Update Manager\Update Manager.exe") ) {
+            if( File.Exists(Controller.PATH_UPDATE_MANAGER) ) {
                 tmrUpdateManager.Enabled = false;
             }
             else {
