@@ -126,9 +126,9 @@ namespace Loader.Classes {
         public static string Version {
             get {
                 var v = Assembly.GetExecutingAssembly().GetName().Version;
-                var build = "";
-                // The local build string starts empty, so the third part appears whenever Build >
-                // 0. Version 2.3.4 gives "2.3.4", while 2.3.0 gives "2.3".
+                var build = BUILD;
+                // BUILD is empty, so the third part appears whenever Build > 0. Version 2.3.4 gives
+                // "2.3.4", while 2.3.0 gives "2.3".
                 if (string.IsNullOrEmpty(build) && v.Build > 0)
                     build = "." + v.Build;
                 return string.Format("{0}.{1}{2}", v.Major, v.Minor, build);  
