@@ -299,7 +299,7 @@ namespace Loader.Classes {
                     // Every child is cast to XmlElement, so a comment or text node inside machines
                     // makes the cast throw. Machines[n] lines up with child n only because one
                     // machine is added per child, in order.
-                    for (int i = machines.ChildNodes.Count, n = 0; n <= i - 1; n++) {
+                    for (int n = 0; n < machines.ChildNodes.Count; n++) {
                         var element = (XmlElement) machines.ChildNodes[n];
                         Machines.Add(new LMachine());
                         Machines[n].Load(element);
@@ -316,7 +316,7 @@ namespace Loader.Classes {
                 if (apps != null) {
                     // Same rule as LoadMachines: each child of applications must be an element,
                     // and the list index tracks the child index.
-                    for (int i = apps.ChildNodes.Count, n = 0; n <= i - 1; n++) {
+                    for (int n = 0; n < apps.ChildNodes.Count; n++) {
                         Applications.Add(new LApplication());
                         Applications[n].Load((XmlElement)apps.ChildNodes[n]);
                     }
@@ -624,7 +624,7 @@ namespace Loader.Classes {
 
         private void SendGpsCommands(SerialPort serialConn, string[] commands) {
             var enc = new System.Text.ASCIIEncoding();
-            for (var n = 0; n <= commands.Length - 1; n++) {
+            for (var n = 0; n < commands.Length; n++) {
                 WriteLogMessage(string.Format("Sending: {0}", commands[n]));
                 var buff = enc.GetBytes(commands[n] + Environment.NewLine);
                 serialConn.Write(buff, 0, buff.Length);
