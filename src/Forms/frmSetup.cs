@@ -25,7 +25,7 @@ namespace Loader.Forms
 
         #endregion
 
-        #region Contructors
+        #region Constructors
 
         public frmSetup(Controller appController)
         {
@@ -47,16 +47,14 @@ namespace Loader.Forms
             // it again.
             if (controller.IsTerminal) Cursor.Show();
 
-            LMachine[] tempMachines = controller.Machines.ToArray();
-            LApplication[] tempApps = controller.Applications.ToArray();
             machines = new List<LMachine>();
             // The dialog edits clones, so the controller's own lists stay untouched until
             // SaveChanges hands these copies over. Closing without saving calls Revert instead.
-            foreach (LMachine m in tempMachines) machines.Add((LMachine)m.Clone());
+            foreach (LMachine m in controller.Machines) machines.Add((LMachine)m.Clone());
             applications = new List<LApplication>();
             // Applications are cloned too. Edits made here, including grid checkbox toggles, stay
             // local until saved.
-            foreach (LApplication lApp in tempApps) applications.Add((LApplication)lApp.Clone());
+            foreach (LApplication lApp in controller.Applications) applications.Add((LApplication)lApp.Clone());
 
             VerifyApplications();
 
@@ -71,9 +69,8 @@ namespace Loader.Forms
 
         private void frmSetup_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 27 is Escape. KeyPreview is on, so the form sees it before the focused
-            // control does.
-            if (e.KeyValue == 27) Close();
+            // KeyPreview is on, so the form sees Escape before the focused control does.
+            if (e.KeyCode == Keys.Escape) Close();
         }
 
         private void frmSetup_FormClosing(object sender, FormClosingEventArgs e)
