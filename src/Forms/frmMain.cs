@@ -180,8 +180,8 @@ namespace Loader.Forms {
             string optionalBackgroundImage = Application.StartupPath + "\\background.jpg";
             if( File.Exists(optionalBackgroundImage) )
                 backGround = new Bitmap(optionalBackgroundImage);
-            Boolean HighResDevelopment = appController.ActiveScreenType == Controller.ScreenType.OTHER && appController.HighResDevelopment;
-            if( appController.ActiveScreenType == Controller.ScreenType.RES1024 || HighResDevelopment ) {
+            Boolean highResDevelopment = appController.ActiveScreenType == Controller.ScreenType.OTHER && appController.HighResDevelopment;
+            if( appController.ActiveScreenType == Controller.ScreenType.RES1024 || highResDevelopment ) {
                 lstMachines.Font = new Font("Monospac821 BT", 14, FontStyle.Bold);
                 lstMachines.Height = 178;
                 lstMachines.Width = 480;
@@ -489,8 +489,8 @@ namespace Loader.Forms {
             Image icon = Controller.GetResourceBitmap("Warning.png");
             string title = Controller.GetResourceString("lblImportant").ToUpper();
             string message = Controller.GetResourceString("msgStandStillWarning").ToUpper();
-            var cmb = new frmCaptionMessageBox(title, message, icon, appController.UseSelvodexLayout);
-            DialogResult dr = cmb.ShowDialog();
+            var captionMessageBox = new frmCaptionMessageBox(title, message, icon, appController.UseSelvodexLayout);
+            DialogResult dr = captionMessageBox.ShowDialog();
             if( dr == DialogResult.OK ) {
                 if( appController.IsTerminal ) {
                     appController.WriteLogMessage("Shutdown terminal");
@@ -642,8 +642,8 @@ namespace Loader.Forms {
                     return;
                 string path = updateManagerDrive + @"software";
                 if( Directory.Exists(path) ) {
-                    string[] direcoryFiles = Directory.GetFiles(path, "*.exe");
-                    foreach( var directoryFile in direcoryFiles ) {
+                    string[] directoryFiles = Directory.GetFiles(path, "*.exe");
+                    foreach( var directoryFile in directoryFiles ) {
                         FileInfo file = new FileInfo(directoryFile);
                         if( file.Name.ToLower() == "install-updatemanager.exe" ) {
                             updateManagerPath = file.DirectoryName + @"\" + file.Name;
