@@ -12,8 +12,8 @@ namespace Loader {
             Application.SetCompatibleTextRenderingDefault(false);
             // The Controller constructor opens the log and loads the settings before the main form
             // is built.
-            var main = new Controller();
-            var f = new frmMain(main);
+            var controller = new Controller();
+            var f = new frmMain(controller);
             f.ShowDialog();
         }
     }
